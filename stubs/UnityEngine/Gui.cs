@@ -58,7 +58,7 @@ namespace UnityEngine {
 		public static Color ambientLight;
 	}
 
-	public enum AndroidActivityIndicatorStyle { DontShow = -1, Large = 0, InversedLarge, Small, InversedSmall }
+	public enum AndroidActivityIndicatorStyle { Large }
 
 	public static class Handheld {
 		public static void SetActivityIndicatorStyle (AndroidActivityIndicatorStyle style) { }
