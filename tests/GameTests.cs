@@ -48,6 +48,10 @@ public class GameTests {
 		Play ("click " + (int)(r.x + r.width / 2) + " " + (int)(r.y + r.height / 2));
 	}
 
+	private static int Count (string shown, string line) {
+		return shown.Split ('\n').Count (l => l == line);
+	}
+
 	private const string FireButton = "touch 934 658 ";
 
 	private static Enemy[] LiveBirds () {
@@ -197,12 +201,12 @@ public class GameTests {
 		for (int frames = 0; FPSInputController.health >= 0 && frames < 2000; frames++)
 			Play ("wait 1");
 		string shown = Play ("wait 5");
-		Assert.Equal (1, shown.Split ('\n').Count (l => l == "sound: playerDeathSound"));
+		Assert.Equal (1, Count (shown, "sound: playerDeathSound"));
 		Assert.Equal (0, Time.timeScale);
 		Assert.Single (Drawn ("bgGameOver"));
 
 		Press ("restartButton");
-		Assert.Equal (2, output.ToString ().Split ('\n').Count (l => l == "scene: Game"));
+		Assert.Equal (2, Count (output.ToString (), "scene: Game"));
 		Assert.Equal (1, Time.timeScale);
 		Assert.False (FPSInputController.game_Over);
 	}
@@ -214,7 +218,7 @@ public class GameTests {
 			bird.Hit ();
 		string shown = Play ("wait 20");
 		Assert.Single (Drawn ("bgMissionComplete"));
-		Assert.Equal (1, shown.Split ('\n').Count (l => l == "Game_Complete"));
+		Assert.Equal (1, Count (shown, "Game_Complete"));
 
 		Press ("nextButton");
 		Assert.Equal (5, PlayerPrefs.GetInt ("SelectLevel"));
@@ -278,7 +282,7 @@ public class GameTests {
 		Press ("nextButton");
 		Assert.Equal (1, PlayerPrefs.GetInt ("SelectLevel"));
 		Assert.Equal ("Game", Application.loadedLevelName);
-		Assert.Equal (1, output.ToString ().Split ('\n').Count (l => l == "scene: Game"));
+		Assert.Equal (1, Count (output.ToString (), "scene: Game"));
 	}
 
 	[Fact]
