@@ -136,7 +136,7 @@ public static class Example {
 			switch (words[0] + " " + (words.Length - 1))
 			{
 			case "set 2":
-				PlayerPrefs.SetInt (words[1], int.Parse (words[2], CultureInfo.InvariantCulture));
+				PlayerPrefs.SetInt (words[1], Number (words[2]));
 				break;
 			case "load 1":
 				Application.LoadLevel (words[1]);

@@ -60,9 +60,7 @@ public class GameTests {
 
 	[Fact]
 	public void LevelScreenDayOpensTheUnlockedLevels () {
-		PlayerPrefs.SetInt ("SelectMission", 1);
-		PlayerPrefs.SetInt ("Level_1_3", 1);
-		Play ("load LevelSelection", "wait 1");
+		Play ("set SelectMission 1", "set Level_1_3 1", "load LevelSelection", "wait 1");
 		Assert.Single (Drawn ("unlockLevel1"));
 		Assert.Single (Drawn ("unlockLevel3"));
 		Assert.Empty (Drawn ("unlockLevel2"));
@@ -80,11 +78,7 @@ public class GameTests {
 
 	[Fact]
 	public void LevelScreenNightReadsTheNightKeys () {
-		PlayerPrefs.SetInt ("SelectMission", 1);
-		PlayerPrefs.SetInt ("night", 1);
-		PlayerPrefs.SetInt ("Level_1_3", 1);
-		PlayerPrefs.SetInt ("Level_1_4N", 1);
-		Play ("load LevelSelection", "wait 1");
+		Play ("set SelectMission 1", "set night 1", "set Level_1_3 1", "set Level_1_4N 1", "load LevelSelection", "wait 1");
 		Assert.Empty (Drawn ("unlockLevel3"));
 		Assert.Single (Drawn ("unlockLevel4"));
 
@@ -99,10 +93,7 @@ public class GameTests {
 
 	[Fact]
 	public void SetPreferncesLocksEveryDayLevel () {
-		PlayerPrefs.SetInt ("Level_0_1", 1);
-		PlayerPrefs.SetInt ("Level_5_7", 1);
-		PlayerPrefs.SetInt ("Level_11_12", 1);
-		Play ("load LevelSelection");
+		Play ("set Level_0_1 1", "set Level_5_7 1", "set Level_11_12 1", "load LevelSelection");
 		((LevelSelection)Object.FindObjectOfType (typeof (LevelSelection))).SetPrefernces ();
 		for (int mission = 0; mission < 12; mission++)
 			for (int level = 1; level <= 12; level++)
@@ -245,8 +236,7 @@ public class GameTests {
 	[Fact]
 	public void GuiIsScaledFromTheDesignSizeToTheScreen () {
 		Screen.SetResolution (2048, 1536, false);
-		PlayerPrefs.SetInt ("SelectMission", 1);
-		Play ("load LevelSelection", "wait 1");
+		Play ("set SelectMission 1", "load LevelSelection", "wait 1");
 		Assert.Equal ("144,620 180x196", Drawn ("unlockLevel1").Single ().rect.ToString ());
 		Play ("click 234 718");
 		Assert.Equal ("Game", Application.loadedLevelName);
@@ -287,9 +277,7 @@ public class GameTests {
 
 	[Fact]
 	public void LevelValueOtherThanZeroOrOneDrawsNoButton () {
-		PlayerPrefs.SetInt ("SelectMission", 1);
-		PlayerPrefs.SetInt ("Level_1_2", 2);
-		Play ("load LevelSelection", "wait 1");
+		Play ("set SelectMission 1", "set Level_1_2 2", "load LevelSelection", "wait 1");
 		Assert.Empty (Drawn ("unlockLevel2"));
 		Assert.Equal (10, Drawn ("lockLevel").Length);
 	}
