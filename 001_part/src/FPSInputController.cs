@@ -293,7 +293,7 @@ public class FPSInputController : MonoBehaviour {
 		{
 			if (!game_Over && !level_Complete && !game_pause)
 			{
-				btn_GUITexture.texture = btn_Textures[1];
+				if (Input.touchCount == 0) btn_GUITexture.texture = btn_Textures[0];
 				
 				// The zoom button is drawn and works only while gun index 0 is selected.
 				if (gunHanddle.GunIndex == 0 && GUI.Button (new Rect (30, 600, 120, 140), string.Empty, zoomButton) )// Zoom Button
