@@ -21,7 +21,6 @@ namespace UnityEngine {
 		internal static readonly List<Behaviour> behaviours = new List<Behaviour> ();
 		internal static readonly List<Coroutine> coroutines = new List<Coroutine> ();
 		internal static readonly SortedDictionary<string, int> prefs = new SortedDictionary<string, int> (StringComparer.Ordinal);
-		private static readonly Dictionary<Tuple<Type, string>, MethodInfo> methods = new Dictionary<Tuple<Type, string>, MethodInfo> ();
 		internal static int frame, loadedLevel = -1, pendingLevel = -1;
 		private static Vector2? click;
 		private static bool clickUsed;
@@ -131,13 +130,9 @@ namespace UnityEngine {
 		}
 
 		internal static MethodInfo Method (Type type, string name) {
-			Tuple<Type, string> key = Tuple.Create (type, name);
-			MethodInfo m;
-			if (!methods.TryGetValue (key, out m)) {
-				for (Type t = type; t != null && m == null; t = t.BaseType)
-					m = t.GetMethod (name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
-				methods[key] = m;
-			}
+			MethodInfo m = null;
+			for (Type t = type; t != null && m == null; t = t.BaseType)
+				m = t.GetMethod (name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly, null, Type.EmptyTypes, null);
 			return m;
 		}
 
