@@ -655,12 +655,12 @@ public class FPSInputController : MonoBehaviour {
 		for (int i = 1; i <=12; i++) {
 			
 			if (PlayerPrefs.GetInt ("SelectLevel") == i) 
-			{   int a = 1;
+			{
 				PlayerPrefs.SetInt ("SelectLevel", i + 1);
 				Debug.Log ("Yai Lo Hogaya.." + " Â§: Saved :" + (i + 1));
 				
 				
-				PlayerPrefs.SetInt ("Level_1_" + (i + 1)  + "N", a);
+				PlayerPrefs.SetInt ("Level_1_" + (i + 1)  + "N", 1);
 				Application.LoadLevel ("Game_N");
 				break;
 			}
@@ -700,12 +700,12 @@ public class FPSInputController : MonoBehaviour {
 			for (int i = 1; i <=12; i++) {
 				
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
-				{   int a = 1;
+				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
 					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
 					
 					
-					PlayerPrefs.SetInt ("Level_2_" + (i + 1)  + "N", a);
+					PlayerPrefs.SetInt ("Level_2_" + (i + 1)  + "N", 1);
 					Application.LoadLevel ("Game_N");
 					break;
 				}
@@ -742,12 +742,12 @@ public class FPSInputController : MonoBehaviour {
 			for (int i = 1; i <=12; i++) {
 				
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
-				{   int a = 1;
+				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
 					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
 					
 					
-					PlayerPrefs.SetInt ("Level_3_" + (i + 1)  + "N", a);
+					PlayerPrefs.SetInt ("Level_3_" + (i + 1)  + "N", 1);
 					Application.LoadLevel ("Game_N");
 					break;
 				}
@@ -783,12 +783,12 @@ public class FPSInputController : MonoBehaviour {
 			for (int i = 1; i <=12; i++) {
 				
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
-				{   int a = 1;
+				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
 					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
 					
 					
-					PlayerPrefs.SetInt ("Level_4_" + (i + 1)  + "N", a);
+					PlayerPrefs.SetInt ("Level_4_" + (i + 1)  + "N", 1);
 					Application.LoadLevel ("Game_N");
 					break;
 				}
@@ -824,12 +824,12 @@ public class FPSInputController : MonoBehaviour {
 			for (int i = 1; i <=12; i++) {
 				
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
-				{   int a = 1;
+				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
 					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
 					
 					
-					PlayerPrefs.SetInt ("Level_5_" + (i + 1)  + "N", a);
+					PlayerPrefs.SetInt ("Level_5_" + (i + 1)  + "N", 1);
 					Application.LoadLevel ("Game_N");
 					break;
 				}
@@ -866,12 +866,12 @@ public class FPSInputController : MonoBehaviour {
 			for (int i = 1; i <=12; i++) {
 				
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
-				{   int a = 1;
+				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
 					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
 					
 					
-					PlayerPrefs.SetInt ("Level_6_" + (i + 1)  + "N", a);
+					PlayerPrefs.SetInt ("Level_6_" + (i + 1)  + "N", 1);
 					Application.LoadLevel ("Game_N");
 					break;
 				}
@@ -907,12 +907,12 @@ public class FPSInputController : MonoBehaviour {
 			for (int i = 1; i <=12; i++) {
 				
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
-				{   int a = 1;
+				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
 					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
 					
 					
-					PlayerPrefs.SetInt ("Level_7_" + (i + 1)  + "N", a);
+					PlayerPrefs.SetInt ("Level_7_" + (i + 1)  + "N", 1);
 					Application.LoadLevel ("Game_N");
 					break;
 				}
@@ -948,12 +948,12 @@ public class FPSInputController : MonoBehaviour {
 			for (int i = 1; i <=12; i++) {
 				
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
-				{   int a = 1;
+				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
 					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
 					
 					
-					PlayerPrefs.SetInt ("Level_8_" + (i + 1)  + "N", a);
+					PlayerPrefs.SetInt ("Level_8_" + (i + 1)  + "N", 1);
 					Application.LoadLevel ("Game_N");
 					break;
 				}
@@ -988,12 +988,12 @@ public class FPSInputController : MonoBehaviour {
 			for (int i = 1; i <=12; i++) {
 				
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
-				{   int a = 1;
+				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
 					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
 					
 					
-					PlayerPrefs.SetInt ("Level_9_" + (i + 1)  + "N", a);
+					PlayerPrefs.SetInt ("Level_9_" + (i + 1)  + "N", 1);
 					Application.LoadLevel ("Game_N");
 					break;
 				}
@@ -1027,12 +1027,12 @@ public class FPSInputController : MonoBehaviour {
 			for (int i = 1; i <=12; i++) {
 				
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
-				{   int a = 1;
+				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
 					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
 					
 					
-					PlayerPrefs.SetInt ("Level_10_" + (i + 1)  + "N", a);
+					PlayerPrefs.SetInt ("Level_10_" + (i + 1)  + "N", 1);
 					Application.LoadLevel ("Game_N");
 					break;
 				}
@@ -1066,12 +1066,12 @@ public class FPSInputController : MonoBehaviour {
 			for (int i = 1; i <=12; i++) {
 				
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
-				{   int a = 1;
+				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
 					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
 					
 					
-					PlayerPrefs.SetInt ("Level_11_" + (i + 1)  + "N", a);
+					PlayerPrefs.SetInt ("Level_11_" + (i + 1)  + "N", 1);
 					Application.LoadLevel ("Game_N");
 					break;
 				}
@@ -1106,12 +1106,12 @@ public class FPSInputController : MonoBehaviour {
 			for (int i = 1; i <=12; i++) {
 				
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
-				{   int a = 1;
+				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
 					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
 					
 					
-					PlayerPrefs.SetInt ("Level_12_" + (i + 1)  + "N", a);
+					PlayerPrefs.SetInt ("Level_12_" + (i + 1)  + "N", 1);
 					Application.LoadLevel ("Game_N");
 					break;
 				}
