@@ -638,7 +638,7 @@ public class FPSInputController : MonoBehaviour {
 										if (PlayerPrefs.GetInt ("SelectLevel") == i) 
 										{
 												PlayerPrefs.SetInt ("SelectLevel", i + 1);
-												Debug.Log ("Yai Lo Hogaya.." + " Â§: Saved :" + (i + 1));
+												Debug.Log ("Yai Lo Hogaya.." + " §: Saved :" + (i + 1));
 												PlayerPrefs.SetInt ("Level_1_" + (i + 1), 1);
 												Application.LoadLevel ("Game");
 												// The break stops the loop from matching the level
@@ -657,7 +657,7 @@ public class FPSInputController : MonoBehaviour {
 			if (PlayerPrefs.GetInt ("SelectLevel") == i) 
 			{
 				PlayerPrefs.SetInt ("SelectLevel", i + 1);
-				Debug.Log ("Yai Lo Hogaya.." + " Â§: Saved :" + (i + 1));
+				Debug.Log ("Yai Lo Hogaya.." + " §: Saved :" + (i + 1));
 				
 				
 				PlayerPrefs.SetInt ("Level_1_" + (i + 1)  + "N", 1);
@@ -685,7 +685,7 @@ public class FPSInputController : MonoBehaviour {
             if (PlayerPrefs.GetInt ("SelectLevel") == i) 
 			{
                 PlayerPrefs.SetInt ("SelectLevel", i + 1);
-                Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+                Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
                 PlayerPrefs.SetInt ("Level_2_" + (i + 1), 1);
                 Application.LoadLevel ("Game");
                 break;
@@ -702,7 +702,7 @@ public class FPSInputController : MonoBehaviour {
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
 				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
-					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+					Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
 					
 					
 					PlayerPrefs.SetInt ("Level_2_" + (i + 1)  + "N", 1);
@@ -728,7 +728,7 @@ public class FPSInputController : MonoBehaviour {
             if (PlayerPrefs.GetInt ("SelectLevel") == i) 
 			{
                 PlayerPrefs.SetInt ("SelectLevel", i + 1);
-                Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+                Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
                 PlayerPrefs.SetInt ("Level_3_" + (i + 1), 1);
                 Application.LoadLevel ("Game");
                 break;
@@ -744,7 +744,7 @@ public class FPSInputController : MonoBehaviour {
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
 				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
-					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+					Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
 					
 					
 					PlayerPrefs.SetInt ("Level_3_" + (i + 1)  + "N", 1);
@@ -769,7 +769,7 @@ public class FPSInputController : MonoBehaviour {
 
             if (PlayerPrefs.GetInt ("SelectLevel") == i) {
                 PlayerPrefs.SetInt ("SelectLevel", i + 1);
-                Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+                Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
                 PlayerPrefs.SetInt ("Level_4_" + (i + 1), 1);
                 Application.LoadLevel ("Game");
                 break;
@@ -785,7 +785,7 @@ public class FPSInputController : MonoBehaviour {
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
 				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
-					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+					Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
 					
 					
 					PlayerPrefs.SetInt ("Level_4_" + (i + 1)  + "N", 1);
@@ -810,7 +810,7 @@ public class FPSInputController : MonoBehaviour {
             if (PlayerPrefs.GetInt ("SelectLevel") == i) 
 			{
                 PlayerPrefs.SetInt ("SelectLevel", i + 1);
-                Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+                Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
                 PlayerPrefs.SetInt ("Level_5_" + (i + 1), 1);
                 Application.LoadLevel ("Game");
                 break;
@@ -826,7 +826,7 @@ public class FPSInputController : MonoBehaviour {
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
 				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
-					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+					Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
 					
 					
 					PlayerPrefs.SetInt ("Level_5_" + (i + 1)  + "N", 1);
@@ -851,7 +851,7 @@ public class FPSInputController : MonoBehaviour {
 
             if (PlayerPrefs.GetInt ("SelectLevel") == i) {
                 PlayerPrefs.SetInt ("SelectLevel", i + 1);
-                Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+                Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
                 PlayerPrefs.SetInt ("Level_6_" + (i + 1), 1);
                 Application.LoadLevel ("Game");
                 break;
@@ -868,7 +868,7 @@ public class FPSInputController : MonoBehaviour {
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
 				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
-					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+					Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
 					
 					
 					PlayerPrefs.SetInt ("Level_6_" + (i + 1)  + "N", 1);
@@ -892,7 +892,7 @@ public class FPSInputController : MonoBehaviour {
 
             if (PlayerPrefs.GetInt ("SelectLevel") == i) {
                 PlayerPrefs.SetInt ("SelectLevel", i + 1);
-                Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+                Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
                 PlayerPrefs.SetInt ("Level_7_" + (i + 1), 1);
                 Application.LoadLevel ("Game");
                 break;
@@ -909,7 +909,7 @@ public class FPSInputController : MonoBehaviour {
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
 				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
-					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+					Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
 					
 					
 					PlayerPrefs.SetInt ("Level_7_" + (i + 1)  + "N", 1);
@@ -933,7 +933,7 @@ public class FPSInputController : MonoBehaviour {
 
             if (PlayerPrefs.GetInt ("SelectLevel") == i) {
                 PlayerPrefs.SetInt ("SelectLevel", i + 1);
-                Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+                Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
                 PlayerPrefs.SetInt ("Level_8_" + (i + 1), 1);
                 Application.LoadLevel ("Game");
                 break;
@@ -950,7 +950,7 @@ public class FPSInputController : MonoBehaviour {
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
 				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
-					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+					Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
 					
 					
 					PlayerPrefs.SetInt ("Level_8_" + (i + 1)  + "N", 1);
@@ -974,7 +974,7 @@ public class FPSInputController : MonoBehaviour {
 
             if (PlayerPrefs.GetInt ("SelectLevel") == i) {
                 PlayerPrefs.SetInt ("SelectLevel", i + 1);
-                Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+                Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
                 PlayerPrefs.SetInt ("Level_9_" + (i + 1), 1);
                 Application.LoadLevel ("Game");
                 break;
@@ -990,7 +990,7 @@ public class FPSInputController : MonoBehaviour {
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
 				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
-					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+					Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
 					
 					
 					PlayerPrefs.SetInt ("Level_9_" + (i + 1)  + "N", 1);
@@ -1014,7 +1014,7 @@ public class FPSInputController : MonoBehaviour {
 
             if (PlayerPrefs.GetInt ("SelectLevel") == i) {
                 PlayerPrefs.SetInt ("SelectLevel", i + 1);
-                Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+                Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
                 PlayerPrefs.SetInt ("Level_10_" + (i + 1), 1);
                 Application.LoadLevel ("Game");
                 break;
@@ -1029,7 +1029,7 @@ public class FPSInputController : MonoBehaviour {
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
 				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
-					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+					Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
 					
 					
 					PlayerPrefs.SetInt ("Level_10_" + (i + 1)  + "N", 1);
@@ -1053,7 +1053,7 @@ public class FPSInputController : MonoBehaviour {
 
             if (PlayerPrefs.GetInt ("SelectLevel") == i) {
                 PlayerPrefs.SetInt ("SelectLevel", i + 1);
-                Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+                Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
                 PlayerPrefs.SetInt ("Level_11_" + (i + 1), 1);
                 Application.LoadLevel ("Game");
                 break;
@@ -1068,7 +1068,7 @@ public class FPSInputController : MonoBehaviour {
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
 				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
-					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+					Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
 					
 					
 					PlayerPrefs.SetInt ("Level_11_" + (i + 1)  + "N", 1);
@@ -1093,7 +1093,7 @@ public class FPSInputController : MonoBehaviour {
 
             if (PlayerPrefs.GetInt ("SelectLevel") == i) {
                 PlayerPrefs.SetInt ("SelectLevel", i + 1);
-                Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+                Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
                 PlayerPrefs.SetInt ("Level_12_" + (i + 1), 1);
                 Application.LoadLevel ("Game");
                 break;
@@ -1108,7 +1108,7 @@ public class FPSInputController : MonoBehaviour {
 				if (PlayerPrefs.GetInt ("SelectLevel") == i) 
 				{
 					PlayerPrefs.SetInt ("SelectLevel", i + 1);
-					Debug.Log ("Yai Lo .." + " Â§: Saved :" + (i + 1));
+					Debug.Log ("Yai Lo .." + " §: Saved :" + (i + 1));
 					
 					
 					PlayerPrefs.SetInt ("Level_12_" + (i + 1)  + "N", 1);
