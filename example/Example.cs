@@ -68,8 +68,8 @@ public static class Example {
 		for (int m = 0; m < 6; m++)
 		{
 			handler.Mission[m] = new GameObject ("Mission_" + (m + 1));
-			levels[m] = new GameObject[12];
-			for (int l = 0; l < 12; l++)
+			levels[m] = new GameObject[handler.TotalLevels];
+			for (int l = 0; l < handler.TotalLevels; l++)
 			{
 				levels[m][l] = Child (handler.Mission[m], "Level_" + (m + 1) + "_" + (l + 1));
 				foreach (float bearing in new[] { -40f, 0f, 40f })
