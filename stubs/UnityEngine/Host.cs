@@ -138,7 +138,7 @@ namespace UnityEngine {
 
 		/// <summary>Calls a message method if the component has one; true if it had.</summary>
 		internal static bool Invoke (Component c, string name) {
-			MethodInfo m = c == null ? null : Method (c.GetType (), name);
+			MethodInfo m = Method (c.GetType (), name);
 			if (m == null)
 				return false;
 			try {
